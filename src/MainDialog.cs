@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Data;
 using CommonClasses;
 using System.Xml.Serialization;
 using System.IO;
@@ -835,12 +836,10 @@ namespace ViEnDic
 					// The earlier set is restored before the upload, so a failed upload does not
 					// leave the user on a different set.
 					this.flashCardEngine.setCurentFlashCardSet(oldSet);
-					MessageBox.Show("Flashcard set "+ men.Text+" has been uploaded.  An administrator will review your data soon.");
 
-					// The confirmation message is shown before the upload call, and errors from
-					// the call are reported in the catch block.
+					// Errors from the upload call are reported in the catch block.
 					webService.uploadFlashcardSet(fc, men.Text);
-
+					MessageBox.Show("Flashcard set "+ men.Text+" has been uploaded.  An administrator will review your data soon.");
 
 				}
 				catch(Exception ex)
