@@ -258,6 +258,9 @@ namespace ViEnDic
 		/// </summary>
 		private void updateTable()
 		{
+			// Mono's grid moves the focus into the cell it edits when its rows change, so the
+			// lookup box takes it back while the user types.
+			bool lookupFocused = textBoxLookup.Focused;
 			this.DictionaryView.Rows.Clear();
 			int ma;
 			// -1 means no cap, so the limit becomes the size of the current search view.
@@ -301,6 +304,8 @@ namespace ViEnDic
 
 
 			}
+			if(lookupFocused)
+				textBoxLookup.Focus();
 
 		}
 		void menuItemSwitchEnVn_Click(object sender, EventArgs e)

@@ -33,7 +33,10 @@ namespace ViEnDic.Tests
 			NewFolder();
 			using(MainDialog dialog = new MainDialog())
 			{
+				dialog.Show();
+				dialog.textBoxLookup.Focus();
 				dialog.textBoxLookup.Text = "duong";
+				Assert.True(dialog.textBoxLookup.Focused);
 				Assert.Equal(new[]{"street", "sugar"}.OrderBy(w => w), Column(dialog, "English").OrderBy(w => w));
 				Click(dialog, "menuItemSwitchEnVn");
 				Assert.Equal("Searching English", dialog.Text);
