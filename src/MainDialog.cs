@@ -469,6 +469,21 @@ namespace ViEnDic
 			}
 		}
 
+		/// <summary>
+		/// A grid that edits its current cell, as on the desktop and under Mono, raises no KeyDown
+		/// for the keys it uses itself, so Enter and Up are handed to dataGrid1_KeyDown here.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if(dataGrid1.ContainsFocus && (keyData == Keys.Enter || keyData == Keys.Up))
+			{
+				dataGrid1_KeyDown(dataGrid1, new KeyEventArgs(keyData));
+				if(keyData == Keys.Enter)
+					return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		private void textBoxLookup_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Left or Right in the lookup box switches the search language.

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,11 @@ namespace ViEnDic.Tests
 		static string[] Column(MainDialog dialog, string name)
 		{
 			return dialog.DictionaryView.Rows.Cast<DataRow>().Select(row => row[name].ToString()).ToArray();
+		}
+
+		static void Enter(MainDialog dialog)
+		{
+			Call(dialog, "ProcessCmdKey", Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero), Keys.Enter);
 		}
 
 		[Fact]
@@ -103,13 +109,14 @@ namespace ViEnDic.Tests
 				dialog.Show();
 				DataGrid grid = (DataGrid)Field(dialog, "dataGrid1");
 				Form displayWord = (Form)Field(dialog, "displayWord");
-				Call(dialog, "dataGrid1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+				grid.Focus();
+				Enter(dialog);
 				Assert.True(displayWord.Visible);
 				Click(displayWord, "menuItemClose");
 				Assert.False(displayWord.Visible);
 
 				grid.CurrentCell = new DataGridCell(1, 0);
-				Call(dialog, "dataGrid1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+				Enter(dialog);
 				Assert.True(displayWord.Visible);
 				string[] second = dialog.dictionary.getWordInSearchView(1);
 				Assert.Equal(second[0] + "/" + second[1], displayWord.Text);
