@@ -258,9 +258,12 @@ namespace ViEnDic
 		/// </summary>
 		private void updateTable()
 		{
-			// Mono's grid moves the focus into the cell it edits when its rows change, so the
-			// lookup box takes it back while the user types.
+			// Mono's grid edits its current cell and keeps that editor's text when its rows
+			// change, so the edit is ended first; and it moves the focus into the cell it then
+			// edits, so the lookup box takes it back while the user types.
 			bool lookupFocused = textBoxLookup.Focused;
+			DataGridCell cell = dataGrid1.CurrentCell;
+			dataGrid1.EndEdit(dataGrid1.TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
 			this.DictionaryView.Rows.Clear();
 			int ma;
 			// -1 means no cap, so the limit becomes the size of the current search view.
