@@ -50,7 +50,7 @@ namespace CommonClasses
 			numOfWordsInWishlist = wishlist.Length;
 		}
 
-		private static string[][] append(string[][] list, string[] word)
+		internal static string[][] append(string[][] list, string[] word)
 		{
 			string[][] longer = new string[list.Length + 1][];
 			list.CopyTo(longer, 0);

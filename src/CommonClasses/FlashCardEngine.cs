@@ -129,11 +129,8 @@ namespace CommonClasses
 		/// </summary>
 		public void AddWordToCurentSet(string english, string vietnamese, string type, string dialect)
 		{
-			string[][] cards = new string[curentSet.flashCardSet.Length + 1][];
-			curentSet.flashCardSet.CopyTo(cards, 0);
-			cards[cards.Length - 1] = new string[]{english, vietnamese, type, dialect};
-			curentSet.flashCardSet = cards;
-			curentSet.numOfWordsInFlashCardSet = cards.Length;
+			curentSet.flashCardSet = Dictionary.append(curentSet.flashCardSet, new string[]{english, vietnamese, type, dialect});
+			curentSet.numOfWordsInFlashCardSet = curentSet.flashCardSet.Length;
 			if(!curentSet.locked)
 				write(curentSetName, curentSet);
 		}
