@@ -260,8 +260,13 @@ namespace ViEnDic
 		{
 			// Mono's grid edits its current cell and keeps that editor's text when its rows
 			// change, so the edit is ended first; and it moves the focus into the cell it then
-			// edits, so the lookup box takes it back while the user types.
+			// edits, so the lookup box takes it back while the user types. It also keeps its
+			// current row and scroll position, and draws nothing once they lie past the new
+			// rows, so the refill starts from the first row (only once it has moved: Mono
+			// refuses the move before the grid has its window).
 			bool lookupFocused = textBoxLookup.Focused;
+			if(dataGrid1.CurrentRowIndex != 0)
+				dataGrid1.CurrentRowIndex = 0;
 			DataGridCell cell = dataGrid1.CurrentCell;
 			dataGrid1.EndEdit(dataGrid1.TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
 			this.DictionaryView.Rows.Clear();

@@ -58,6 +58,23 @@ namespace ViEnDic.Tests
 		}
 
 		[Fact]
+		public void ANarrowerLookupLeavesTheGridOnARowThatExists()
+		{
+			NewFolder();
+			using(MainDialog dialog = new MainDialog())
+			{
+				dialog.Show();
+				DataGrid grid = (DataGrid)Field(dialog, "dataGrid1");
+				grid.CurrentCell = new DataGridCell(12, 0);
+				dialog.textBoxLookup.Text = "th";
+				Assert.Equal(new[]{"thìa", "thơm"}.OrderBy(w => w), Column(dialog, "Vietnamese").OrderBy(w => w));
+				// The grid is back on its first row, and draws both matches and its add-row.
+				Assert.Equal(0, grid.CurrentRowIndex);
+				Assert.Equal(3, grid.VisibleRowCount);
+			}
+		}
+
+		[Fact]
 		public void MaxDisplayCapsTheGrid()
 		{
 			NewFolder();
