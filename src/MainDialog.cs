@@ -262,11 +262,16 @@ namespace ViEnDic
 			// change, so the edit is ended first; and it moves the focus into the cell it then
 			// edits, so the lookup box takes it back while the user types. It also keeps its
 			// current row and scroll position, and draws nothing once they lie past the new
-			// rows, so the refill starts from the first row (only once it has moved: Mono
-			// refuses the move before the grid has its window).
+			// rows, so the refill starts from the first row, scrolled to the top: it scrolls
+			// only when its current cell moves, hence the move to the next column and back
+			// (only once the grid has its window, as Mono refuses the move before that, and
+			// has rows, as on an empty grid the move starts a new row).
 			bool lookupFocused = textBoxLookup.Focused;
-			if(dataGrid1.CurrentRowIndex != 0)
-				dataGrid1.CurrentRowIndex = 0;
+			if(dataGrid1.IsHandleCreated && this.DictionaryView.Rows.Count > 0)
+			{
+				dataGrid1.CurrentCell = new DataGridCell(0, 1);
+				dataGrid1.CurrentCell = new DataGridCell(0, 0);
+			}
 			DataGridCell cell = dataGrid1.CurrentCell;
 			dataGrid1.EndEdit(dataGrid1.TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
 			this.DictionaryView.Rows.Clear();

@@ -71,6 +71,11 @@ namespace ViEnDic.Tests
 				// The grid is back on its first row, and draws both matches and its add-row.
 				Assert.Equal(0, grid.CurrentRowIndex);
 				Assert.Equal(3, grid.VisibleRowCount);
+				// The scrollbar alone moves the grid down five rows; its first row stays current.
+				dialog.textBoxLookup.Text = "";
+				Call(grid, "GridVScrolled", grid, new ScrollEventArgs(ScrollEventType.ThumbPosition, 5));
+				dialog.textBoxLookup.Text = "th";
+				Assert.Equal(3, grid.VisibleRowCount);
 			}
 		}
 
