@@ -143,24 +143,21 @@ namespace ViEnDic
 				if(File.Exists("\\program files\\viet-eng-dict\\ViEnDic.xml"))
 				{
 					dictionaryLocation ="\\program files\\viet-eng-dict";
-					r = new StreamReader("\\program files\\viet-eng-dict\\ViEnDic.xml");
-					dictionary =(Dictionary)x.Deserialize(r);
-					r.Close();
+					using(r = new StreamReader("\\program files\\viet-eng-dict\\ViEnDic.xml"))
+						dictionary =(Dictionary)x.Deserialize(r);
 				}
 				else if(File.Exists("\\Storage Card\\program files\\viet-eng-dict\\ViEnDic.xml") )
 				{
 					dictionaryLocation ="\\Storage Card\\program files\\viet-eng-dict";
-					r = new StreamReader("\\Storage Card\\program files\\viet-eng-dict\\ViEnDic.xml");
-					dictionary =(Dictionary)x.Deserialize(r);
-					r.Close();
+					using(r = new StreamReader("\\Storage Card\\program files\\viet-eng-dict\\ViEnDic.xml"))
+						dictionary =(Dictionary)x.Deserialize(r);
 				}
 				else if(File.Exists(".\\ViEnDic.xml") )
 				{
 					dictionaryLocation =".\\";
 					//re-Populate Dictionary
-					r = new StreamReader("ViEnDic.xml");
-					dictionary =(Dictionary)x.Deserialize(r);
-					r.Close();
+					using(r = new StreamReader("ViEnDic.xml"))
+						dictionary =(Dictionary)x.Deserialize(r);
 				}
 				else
 				{
@@ -466,8 +463,9 @@ namespace ViEnDic
 
 		private void dataGrid1_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Key value 13 is Enter, which opens the selected row in a detail window.
-			if(e.KeyValue ==13)
+			// Key value 13 is Enter, which opens the selected row in a detail window; the grid's
+			// empty new row below the words has none to open.
+			if(e.KeyValue ==13 && dataGrid1.CurrentCell.RowNumber < this.DictionaryView.Rows.Count)
 			{
 				//Display Selected word
 				String[] display = dictionary.getWordInSearchView(dataGrid1.CurrentCell.RowNumber);
@@ -588,9 +586,9 @@ namespace ViEnDic
 		{
 			XmlSerializer x = new XmlSerializer(typeof(Dictionary));
 			TextWriter writer;
-			writer = new StreamWriter(dictionaryLocation+"\\ViEnDic.xml");
-			x.Serialize(writer,dictionary);
-			writer.Close();
+			using(writer = new StreamWriter(dictionaryLocation+"\\ViEnDic.xml"))
+				x.Serialize(writer,dictionary);
+			dictionaryChanged = false;
 		}
 
 		private void menuItemAddWord_Click(object sender, System.EventArgs e)
@@ -602,6 +600,9 @@ namespace ViEnDic
 
 		private void menuItemDeleteWord_Click(object sender, System.EventArgs e)
 		{
+			// The grid's empty new row below the words holds none to delete.
+			if(dataGrid1.CurrentCell.RowNumber >= this.DictionaryView.Rows.Count)
+				return;
 			string word =(DictionaryView.Rows[dataGrid1.CurrentCell.RowNumber][dataColumnEn]).ToString();
 			string word2 =(DictionaryView.Rows[dataGrid1.CurrentCell.RowNumber][dataColumnVi]).ToString();
 			string type =(DictionaryView.Rows[dataGrid1.CurrentCell.RowNumber][dataColumnType]).ToString();
@@ -959,9 +960,8 @@ namespace ViEnDic
 					TextWriter writer;
 					// Downloaded sets are saved as "<set name>.fc.xml" next to the dictionary
 					// file, and updateFlashCardList then lists them again.
-					writer = new StreamWriter(dictionaryLocation+"\\"+men.Text+".fc.xml");
-					x.Serialize(writer,newSet);
-					writer.Close();
+					using(writer = new StreamWriter(dictionaryLocation+"\\"+men.Text+".fc.xml"))
+						x.Serialize(writer,newSet);
 					this.updateFlashCardList();
 				}
 			}

@@ -143,6 +143,16 @@ namespace ViEnDic.Tests
 				Assert.Equal(second[0] + "/" + second[1], displayWord.Text);
 				Assert.Equal("English: " + second[0] + "\nVietnamese: " + second[1] + "\nType: " + second[2] + "\nDialect: " + second[3],
 					((Label)Field(displayWord, "labelWord")).Text);
+
+				// Below the wishlist's one word lies the grid's empty new row: Enter and Delete
+				// there leave the program as it was.
+				Click(displayWord, "menuItemClose");
+				Click(dialog, "menuItemTogleWishListAndDictionary");
+				grid.CurrentCell = new DataGridCell(1, 0);
+				Enter(dialog);
+				Assert.False(displayWord.Visible);
+				Click(dialog, "menuItemDeleteWord");
+				Assert.Equal(new[]{"peanut"}, Column(dialog, "English"));
 			}
 		}
 	}
